@@ -193,7 +193,7 @@ public class ATGameStart : MonoBehaviour
     /// </summary>
     public IEnumerator begin()
     {
-        if (LevelManager.Instance.currentLevel.position == PlayerPosition.Position0)
+        if (LevelManager.Instance.currentLevel.position == PlayerPosition.Position1)
         {
             // Resets the shared GAMETIMER to 3 at every level start.
             time = 3;
@@ -228,7 +228,7 @@ public class ATGameStart : MonoBehaviour
             Time.timeScale = 1;
             checkTime = true;
 
-            // Position0 has no pause before the countdown, unlike the other positions.
+            // Position1 has no pause before the countdown, unlike the other positions.
             StartCoroutine(st());
 
             Time.timeScale = 1;
@@ -252,7 +252,7 @@ public class ATGameStart : MonoBehaviour
             setsoff();
             // Public flag that signals the countdown is over. begin sets it but never clears it.
             timecheck = true;
-            // Only the Position0 block hides right1 again after setsoff. With setting 1 or other
+            // Only the Position1 block hides right1 again after setsoff. With setting 1 or other
             // values it was never shown.
             right1.SetActive(false);
             // Settings 1 and other values show the same two controls. Only setting 0 adds left and
