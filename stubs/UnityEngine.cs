@@ -633,16 +633,8 @@ namespace UnityEngine
             frame++;
             Time.deltaTime = frameSeconds * Time.timeScale;
             time += Time.deltaTime;
-            MonoBehaviour[] running = scripts.ToArray();
-            foreach (MonoBehaviour script in running)
-            {
-                if (Runs(script) && !script.started)
-                {
-                    script.started = true;
-                    Call(script, "Start", null);
-                }
-            }
-            foreach (MonoBehaviour script in running)
+            RunStarts();
+            foreach (MonoBehaviour script in scripts.ToArray())
             {
                 if (Runs(script) && script.started)
                 {
@@ -667,6 +659,22 @@ namespace UnityEngine
             coroutines.RemoveAll(coroutine => coroutine.done);
             keys.Clear();
             EndFrame();
+        }
+
+        /// <summary>
+        /// Start of each running script that has not started yet. Input and contacts come after it,
+        /// so the host runs it before a tap or a touch too.
+        /// </summary>
+        public static void RunStarts()
+        {
+            foreach (MonoBehaviour script in scripts.ToArray())
+            {
+                if (Runs(script) && !script.started)
+                {
+                    script.started = true;
+                    Call(script, "Start", null);
+                }
+            }
         }
 
         static bool Runs(MonoBehaviour script)
@@ -819,7 +827,7 @@ namespace UnityEngine
             }
         }
 
-        static void Report(Exception exception)
+        public static void Report(Exception exception)
         {
             Console.WriteLine(exception.GetType().Name + ": " + exception.Message);
         }
