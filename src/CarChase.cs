@@ -40,6 +40,12 @@ public class CarChase : MonoBehaviour {
     public void OnCollisionEnter(Collision collision)
     {
         Debug.Log("Car Collision");
+        // The player's car catches this car once per chase.
+        if (collision.gameObject.tag == "Player" && hit == false)
+        {
+            hit = true;
+            DisplayTotalScore();
+        }
     }
 
     void DisplayTotalScore()
@@ -71,6 +77,10 @@ public class CarChase : MonoBehaviour {
         {
             PlayerPrefs.SetInt("SNT", (PlayerPrefs.GetInt("SNT") + 1));
         }
+
+        // The next chase plays the next level.
+        level = PlayerPrefs.GetInt("Level");
+        PlayerPrefs.SetInt("Level", level + 1);
     }
  
     void Start()

@@ -1903,11 +1903,12 @@ public class CustomController : MonoBehaviour
             }
         }
 
-        // A hit stops the clock from the next frame on. Nothing in this class clears stopTimer
-        // again.
+        // A hit stops the clock from the next frame on and shows the win dialog. Nothing in this
+        // class clears stopTimer again.
         if (CarChase.hit)
         {
             stopTimer = true;
+            winDialog.SetActive(true);
         }
     }
 

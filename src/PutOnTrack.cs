@@ -38,6 +38,7 @@ public class PutOnTrack : MonoBehaviour
  // Start is called before the first frame update
   void Start()
     {
+        LevelSelection();
     }
     
 
