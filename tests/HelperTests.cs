@@ -1,13 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-public class HelperTests
+public class HelperTests : Session
 {
-    public HelperTests()
-    {
-        Engine.Reset();
-    }
-
     [Fact]
     public void PlayerPreFXStoresAFlagAndDefaultsOnlyForAMissingKey()
     {
