@@ -119,12 +119,11 @@ public class PutOnTrack : MonoBehaviour
             }
             else
             {
-                LevelManager2.Instance.Time = 30;
+                LevelManager2.Instance.Time = 50;
             }
             Debug.Log("level 2 :");
             path2nd.gameObject.SetActive(true);
             enemyCar2.GetComponent<splineMove>().pathContainer = path2nd;
-            LevelManager2.Instance.Time = 50;
             enemyCar2.transform.position = pos2.transform.position;
             enemyCar2.GetComponent<splineMove>().speed = 16;
             enemyCar2.SetActive(true);
@@ -147,7 +146,6 @@ public class PutOnTrack : MonoBehaviour
             }
             path3.gameObject.SetActive(true);
             Debug.Log("level 3 :");
-            LevelManager2.Instance.Time =30;
             enemyCar3.GetComponent<splineMove>().pathContainer = path3;
             enemyCar3.transform.position = pos3.transform.position;
             enemyCar3.GetComponent<splineMove>().speed = 17;
@@ -174,7 +172,6 @@ public class PutOnTrack : MonoBehaviour
             Debug.Log("level 4 :");
             enemyCar4.GetComponent<splineMove>().pathContainer = path4;
             enemyCar4.transform.position = pos4.transform.position;
-            LevelManager2.Instance.Time = 40;
             enemyCar4.GetComponent<splineMove>().speed = 19;
             enemyCar4.SetActive(true);
             arrow4.SetActive(true);
@@ -197,7 +194,6 @@ public class PutOnTrack : MonoBehaviour
                 LevelManager2.Instance.Time = 30;
             }
             path5.gameObject.SetActive(true);
-            LevelManager2.Instance.Time = 30;
             Debug.Log("level 5 :");
             enemyCar5.GetComponent<splineMove>().pathContainer = path5;
             enemyCar5.transform.position = pos5.transform.position;

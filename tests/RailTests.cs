@@ -21,13 +21,15 @@ public class RailTests : Session
         Assert.Equal("00:30", Get<Text>("time").text);
     }
 
-    [Fact]
-    public void LevelsElevenToFifteenAddThirtySecondsToWhatIsLeft()
+    [Theory]
+    [InlineData(11)]
+    [InlineData(14)]
+    public void LevelsElevenToFifteenAddThirtySecondsToWhatIsLeft(int level)
     {
         LevelManager2.Instance.Time = 12;
-        Rails(11);
+        Rails(level);
         Run("wait 0.5");
-        Assert.True(Obj("enemyCar1").activeSelf);
+        Assert.True(Obj("enemyCar" + (level - 10)).activeSelf);
         Assert.Equal("00:42", Get<Text>("time").text);
     }
 
