@@ -68,7 +68,7 @@ public static class Game
 
     static GameObject Find(string name)
     {
-        GameObject found = Engine.objects.Find(obj => obj.name == name);
+        GameObject found = Engine.Find(name);
         if (!found)
         {
             Console.WriteLine("no object " + name);

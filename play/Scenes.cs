@@ -167,7 +167,7 @@ public static class Scenes
     /// </summary>
     static GameObject Get(string name)
     {
-        GameObject found = Engine.objects.Find(obj => obj.name == name);
+        GameObject found = Engine.Find(name);
         return found ? found : new GameObject(name);
     }
 

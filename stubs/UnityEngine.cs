@@ -617,6 +617,14 @@ namespace UnityEngine
         }
 
         /// <summary>
+        /// The scene's first object of that name, active or not; null when there is none.
+        /// </summary>
+        public static GameObject Find(string name)
+        {
+            return objects.Find(obj => obj.name == name);
+        }
+
+        /// <summary>
         /// Holds a key for the next frame.
         /// </summary>
         public static void HoldKey(string name)

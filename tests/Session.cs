@@ -40,7 +40,7 @@ public abstract class Session
 
     protected static GameObject Obj(string name)
     {
-        return Engine.objects.Find(obj => obj.name == name);
+        return Engine.Find(name);
     }
 
     protected static T Get<T>(string name) where T : Component
