@@ -166,7 +166,7 @@ public class PutOnTrack : MonoBehaviour
             }
             else
             {
-                LevelManager2.Instance.Time = 30;
+                LevelManager2.Instance.Time = 40;
             }
             path4.gameObject.SetActive(true);
             Debug.Log("level 4 :");

@@ -8,17 +8,17 @@ public class RailTests : Session
     [Fact]
     public void TheSavedLevelIsPlacedWhenTheSceneStarts()
     {
-        Rails(3);
+        Rails(4);
         Run("wait 0.1");
-        Assert.True(Obj("enemyCar3").activeSelf && Obj("arrow3").activeSelf && Obj("path3").activeSelf);
+        Assert.True(Obj("enemyCar4").activeSelf && Obj("arrow4").activeSelf && Obj("path4").activeSelf);
         Assert.False(Obj("enemyCar1").activeSelf);
-        splineMove mover = Get<splineMove>("enemyCar3");
-        Assert.Same(Get<PathManager>("path3"), mover.pathContainer);
-        Assert.Equal(17f, mover.speed);
-        AssertAt(Obj("pos3").transform.position + new Vector3(-20, 0, 10), "Car");
-        Assert.Equal(Quaternion.Euler(0.9591014f, 180.27f, 359.98f).ToString(), Obj("Car").transform.rotation.ToString());
-        Assert.Equal(new Vector3(0, 0, -10).ToString(), Get<Rigidbody>("Car").velocity.ToString());
-        Assert.Equal("00:30", Get<Text>("time").text);
+        splineMove mover = Get<splineMove>("enemyCar4");
+        Assert.Same(Get<PathManager>("path4"), mover.pathContainer);
+        Assert.Equal(19f, mover.speed);
+        AssertAt(Obj("pos4").transform.position + new Vector3(-5, 0, -20), "Car");
+        Assert.Equal(Quaternion.Euler(0.9591014f, 0.27f, 359.98f).ToString(), Obj("Car").transform.rotation.ToString());
+        Assert.Equal(new Vector3(0, 0, 10).ToString(), Get<Rigidbody>("Car").velocity.ToString());
+        Assert.Equal("00:40", Get<Text>("time").text);
     }
 
     [Theory]
