@@ -112,7 +112,8 @@ public static class Scenes
         Wire();
         Hide("winDialog", "loseDialog", "pauseDialog", "Pause", "setting", "loading", "Anim", "ActionCamera",
             "TXt", "img1", "img2", "img3", "ready", "soundStart1", "soundStart2", "soundStart3", "soundReady", "soundGO",
-            "map1", "map2", "map3", "distance", "nti1", "nti2", "nti3");
+            "map1", "map2", "map3", "distance", "nti1", "nti2", "nti3",
+            "gas1", "break1", "break2", "left1", "right1");
     }
 
     static void Scene2()

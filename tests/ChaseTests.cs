@@ -35,20 +35,25 @@ public class ChaseTests : Session
     }
 
     [Theory]
-    [InlineData(0)]
-    [InlineData(4)]
-    public void CountdownFreezesTheCarThenHandsOverControl(int openLevels)
+    [InlineData(0, 0)]
+    [InlineData(4, 1)]
+    public void CountdownFreezesTheCarThenHandsOverControl(int openLevels, int setting)
     {
+        PlayerPrefs.SetInt("setting", setting);
         Chase(openLevels);
         Run("wait 0.1");
         Assert.False(Get<RCCCarControllerV2>("van").enabled);
-        Assert.True(Obj("TXt").activeSelf);
+        Assert.True(Obj("TXt").activeSelf && Obj("gas1").activeSelf);
+        Assert.Equal(new[] { setting == 0, setting == 1, setting == 0, setting == 0 },
+            new[] { Obj("break1").activeSelf, Obj("break2").activeSelf, Obj("left1").activeSelf, Obj("right1").activeSelf });
         Assert.Equal(0.03f, Time.timeScale);
         Run("wait 105");
         Assert.Equal(1f, Time.timeScale);
         Assert.True(Obj("soundStart3").activeSelf && Obj("soundGO").activeSelf && Obj("pauseBtn").activeSelf);
-        Assert.True(Obj("race").activeSelf && Obj("left").activeSelf && Obj("map1").activeSelf);
-        Assert.False(Obj("TXt").activeSelf || Obj("gas1").activeSelf);
+        Assert.True(Obj("race").activeSelf && Obj("map1").activeSelf);
+        Assert.Equal(setting == 0, Obj("left").activeSelf);
+        Assert.False(Obj("TXt").activeSelf || Obj("gas1").activeSelf || Obj("break1").activeSelf || Obj("break2").activeSelf
+            || Obj("left1").activeSelf || Obj("right1").activeSelf);
         Assert.True(Get<LightsEffects>("light").enabled);
         Assert.Equal(1500, Get<SmartAICar2_3>("enemyCar" + (openLevels + 1)).EngineTorque);
         Assert.True(Get<RCCCarControllerV2>("van").enabled);
