@@ -23,7 +23,10 @@ public class RailTests : Session
 
     [Theory]
     [InlineData(11)]
+    [InlineData(12)]
+    [InlineData(13)]
     [InlineData(14)]
+    [InlineData(15)]
     public void LevelsElevenToFifteenAddThirtySecondsToWhatIsLeft(int level)
     {
         LevelManager2.Instance.Time = 12;
