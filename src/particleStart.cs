@@ -25,7 +25,7 @@ public class particleStart : MonoBehaviour {
          Player.transform.position = new Vector3(End.transform.position.x, End.transform.position.y, End.transform.position.z);
 
          Player.transform.rotation = rot1;
-         Cam.transform.rotation = (Quaternion.Euler(0, -rot1.y, 0));
+         Cam.transform.rotation = (Quaternion.Euler(0, -rot1.eulerAngles.y, 0));
             Time.timeScale = 0.3f;
          // WaitForSeconds uses scaled time. At 0.3 time scale, 0.3 s is about 1 s of real time.
          yield return new WaitForSeconds(0.3f);

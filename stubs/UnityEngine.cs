@@ -383,6 +383,25 @@ namespace UnityEngine
             return Euler(euler.x, euler.y, euler.z);
         }
 
+        /// <summary>
+        /// The angles that Euler turns back into this rotation, each in 0 to 360 degrees.
+        /// </summary>
+        public Vector3 eulerAngles
+        {
+            get
+            {
+                double pitch = Math.Asin(Math.Max(-1.0, Math.Min(1.0, 2.0 * (w * x - y * z))));
+                double yaw = Math.Atan2(2.0 * (w * y + x * z), 1.0 - 2.0 * (x * x + y * y));
+                double roll = Math.Atan2(2.0 * (w * z + x * y), 1.0 - 2.0 * (x * x + z * z));
+                return new Vector3(Degrees(pitch), Degrees(yaw), Degrees(roll));
+            }
+        }
+
+        static float Degrees(double radians)
+        {
+            return (float)((radians * 180.0 / Math.PI + 360.0) % 360.0);
+        }
+
         static Quaternion Axis(float ax, float ay, float az, float degrees)
         {
             double half = degrees * Math.PI / 360.0;

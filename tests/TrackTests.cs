@@ -62,6 +62,7 @@ public class TrackTests : Session
         Run("touch van particleStart");
         AssertAt(Obj("End").transform.position, "van");
         Assert.Equal(Obj("End").transform.rotation.ToString(), Obj("van").transform.rotation.ToString());
+        Assert.Equal(Quaternion.Euler(0, -90, 0).ToString(), Obj("Cam").transform.rotation.ToString());
         Assert.False(Get<RCCCarControllerV2>("van").enabled);
         Assert.Equal(0.3f, Time.timeScale);
         Run("wait 1.1");
