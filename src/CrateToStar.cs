@@ -3,6 +3,7 @@ using UnityEngine;
 public class CrateToStar : MonoBehaviour {
 	public float topPosition;
 	bool check1;
+	bool collected;
 	Vector3 vv;
 	Vector3 vv1;
 
@@ -13,7 +14,8 @@ public class CrateToStar : MonoBehaviour {
 	}
 
 	private	void OnTriggerEnter(Collider collision){
-		if (collision.gameObject.tag == "Player") {
+		if (collision.gameObject.tag == "Player" && !collected) {
+			collected = true;
 			GameManager.Instance.CoinCollected++;
 			check1 = true;
 			Debug.Log ("Coins" + GameManager.Instance.CoinCollected);
@@ -23,7 +25,7 @@ public class CrateToStar : MonoBehaviour {
 	void Update(){
 
 		if (check1==true) {
-			// check1 is cleared right away, so the tween starts once per touch: rise 8 units over
+			// check1 is cleared right away, so the tween starts once per crate: rise 8 units over
 			// 2 seconds, then hideObj.
 			iTween.MoveBy(gameObject,iTween.Hash ("y",8,"time",2f,"easeType",iTween.EaseType.linear,"oncomplete", "hideObj","oncompletetarget",gameObject));
 			check1 = false;
