@@ -10,6 +10,11 @@ public class EndChase : MonoBehaviour {
         splineMove.onEndDelegate += EndCarChase;
     }
 
+    void OnDestroy ()
+    {
+        splineMove.onEndDelegate -= EndCarChase;
+    }
+
     public void EndCarChase ()
     {
         Debug.Log("Chase Ends here");

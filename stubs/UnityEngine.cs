@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (namespaces UnityEngine and UnityEngine.SceneManagement): only what
 // the game's scripts call, plus Engine, the few calls the console host needs to run frames, load
 // scenes and make objects touch. It renders nothing and simulates no physics; what it keeps
-// (lifecycle, coroutines on scaled time, Invoke, SendMessage, scenes, PlayerPrefs) behaves as Unity's.
+// (lifecycle with OnDestroy, coroutines on scaled time, Invoke, SendMessage, scenes, PlayerPrefs)
+// behaves as Unity's.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -747,6 +748,10 @@ namespace UnityEngine
             List<Component> removed = gameObject != null ? gameObject.components : new List<Component> { (Component)obj };
             foreach (Component component in removed.ToArray())
             {
+                if (component is MonoBehaviour awoken && awoken.awoken)
+                {
+                    Call(awoken, "OnDestroy", null);
+                }
                 component.destroyed = true;
                 component.gameObject.components.Remove(component);
                 if (component is MonoBehaviour script)
