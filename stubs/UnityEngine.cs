@@ -748,18 +748,18 @@ namespace UnityEngine
             List<Component> removed = gameObject != null ? gameObject.components : new List<Component> { (Component)obj };
             foreach (Component component in removed.ToArray())
             {
-                if (component is MonoBehaviour awoken && awoken.awoken)
-                {
-                    Call(awoken, "OnDestroy", null);
-                }
-                component.destroyed = true;
-                component.gameObject.components.Remove(component);
                 if (component is MonoBehaviour script)
                 {
+                    if (script.awoken)
+                    {
+                        Call(script, "OnDestroy", null);
+                    }
                     scripts.Remove(script);
                     coroutines.RemoveAll(coroutine => coroutine.owner == script);
                     invokes.RemoveAll(invocation => invocation.owner == script);
                 }
+                component.destroyed = true;
+                component.gameObject.components.Remove(component);
             }
             if (gameObject != null)
             {
