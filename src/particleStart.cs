@@ -4,8 +4,8 @@ using System.Collections;
 public class particleStart : MonoBehaviour {
   public   GameObject Player;
   public GameObject End;
-  Quaternion rot;
-  Quaternion rot1;
+  Quaternion camRotation;
+  Quaternion endRotation;
   public GameObject Cam;
    /// <summary>
    /// Teleports the player to End and plays brief slow motion. Only colliders tagged "Player"
@@ -18,14 +18,14 @@ public class particleStart : MonoBehaviour {
            // The car controller is turned off during the move so it does not act on the car
            // mid-teleport.
            Player.GetComponent<RCCCarControllerV2>().enabled = false;
-         rot = Cam.transform.rotation;       //cam's original rotation
-         rot1 = End.transform.rotation; //cube's original rotation.
+         camRotation = Cam.transform.rotation;       //cam's original rotation
+         endRotation = End.transform.rotation; //cube's original rotation.
 
          Player.transform.rotation = Quaternion.identity;
          Player.transform.position = new Vector3(End.transform.position.x, End.transform.position.y, End.transform.position.z);
 
-         Player.transform.rotation = rot1;
-         Cam.transform.rotation = (Quaternion.Euler(0, -rot1.eulerAngles.y, 0));
+         Player.transform.rotation = endRotation;
+         Cam.transform.rotation = (Quaternion.Euler(0, -endRotation.eulerAngles.y, 0));
             Time.timeScale = 0.3f;
          // WaitForSeconds uses scaled time. At 0.3 time scale, 0.3 s is about 1 s of real time.
          yield return new WaitForSeconds(0.3f);
