@@ -1741,7 +1741,7 @@ public class CustomController : MonoBehaviour
         // CarChase.hit is static and survives the previous run. Left true, it would make Update
         // stop the clock on the first frame.
         CarChase.hit = false;
-        timer = (float)TotalSeconds;
+        timer = TotalSeconds;
         // Time.timeScale persists across scene loads, and pause and loss both set it to 0, so it
         // is restored here.
         Time.timeScale = 1;
@@ -1973,7 +1973,6 @@ public class CustomController : MonoBehaviour
             {
 
                 secString = "0" + secString;
-                int s = int.Parse(secString);
             }
 
             // Minutes under 10 get a leading zero. 100 minutes or more prints as is.

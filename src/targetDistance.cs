@@ -12,7 +12,6 @@ public class targetDistance : MonoBehaviour {
 	void Update () 
     {
         // "{0:00}" rounds to a whole number with at least two digits, so 7.6 shows as "08".
-        string displayText = string.Format("{0:00}", Vector3.Distance(obj.vihecal.transform.position, obj.currentEnemy.transform.position));
-        time.text =  displayText  ;
+        time.text = string.Format("{0:00}", Vector3.Distance(obj.vihecal.transform.position, obj.currentEnemy.transform.position));
 	}
 }
