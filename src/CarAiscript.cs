@@ -33,7 +33,7 @@ public class CarAiscript : MonoBehaviour
    #endregion
 
    #region Private Variables
-   bool check = true;
+   bool isFirstPoint = true;
    #endregion
 
    #region Unity API
@@ -56,10 +56,10 @@ public class CarAiscript : MonoBehaviour
    void randomizePath()
    {
       //Randomly select a manager out of them using the prefab from the list.
-      int val = UnityEngine.Random.Range(0, 10);
-      // Random.Range with int arguments excludes the upper bound, so val is 0 to 9 and
+      int index = UnityEngine.Random.Range(0, 10);
+      // Random.Range with int arguments excludes the upper bound, so index is 0 to 9 and
       // totalPathsTOManager needs at least ten entries.
-      Pathmanager.Instance.currentpath = totalPathsTOManager[val];
+      Pathmanager.Instance.currentpath = totalPathsTOManager[index];
    }
 
    /// <summary>
@@ -72,14 +72,14 @@ public class CarAiscript : MonoBehaviour
          // Waypoints are appended in route order after any the car already has.
          currentenemy.GetComponent<SmartAICar2_3>().waypoints.Add(g.transform);
          
-         // check is never reset, so firstpoint holds the route's first waypoint. If the route has
-         // no waypoints, firstpoint keeps its previous value.
-         if (check)
+         // isFirstPoint is never reset, so firstpoint holds the route's first waypoint. If the
+         // route has no waypoints, firstpoint keeps its previous value.
+         if (isFirstPoint)
          {
             firstpoint = g;
             Debug.Log(firstpoint);
             //This bool is used to store only once.
-            check = false;
+            isFirstPoint = false;
          }
       }
    }

@@ -11,19 +11,19 @@ public class Menu : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	  // Shows 0 before any level is saved.
-	  int y =   PlayerPrefs.GetInt("Level");
+	  int level =   PlayerPrefs.GetInt("Level");
 
-      Debug.Log("" + y);
+      Debug.Log("" + level);
 
-	   BtnText.text = string.Format("LeveL : " + y.ToString());
+	   BtnText.text = string.Format("LeveL : " + level.ToString());
 
 	}
 
 	public void level1()
 	{
-		int x = PlayerPrefs.GetInt ("Level");
+		int level = PlayerPrefs.GetInt ("Level");
 		// An unsaved level reads as 0, so first play stores 1; later progress is kept.
-		if (x > 1) {
+		if (level > 1) {
 		
 		} else
 			PlayerPrefs.SetInt ("Level", 1);

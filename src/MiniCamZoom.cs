@@ -9,17 +9,17 @@ public class MiniCamZoom : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	float x = (Vector3.Distance(obj.vihecal.transform.position,obj.currentEnemy.transform.position))/2f;
+	float halfDistance = Vector3.Distance(obj.vihecal.transform.position,obj.currentEnemy.transform.position)/2f;
 
-		// x is half the distance, e.g. 200 apart gives 100 and fov 80. Values from 45 to 90 and
-		// exact boundaries keep the previous fov.
-		if (x < 45) {
+		// 200 apart gives a halfDistance of 100 and fov 80. Values from 45 to 90 and exact
+		// boundaries keep the previous fov.
+		if (halfDistance < 45) {
 			gameObject.GetComponent<Camera> ().fieldOfView = 45;
-		} else if (x > 90 && x < 150) {
+		} else if (halfDistance > 90 && halfDistance < 150) {
 			gameObject.GetComponent<Camera> ().fieldOfView = 80;
-		} else if (x > 150 && x < 225) {
+		} else if (halfDistance > 150 && halfDistance < 225) {
 			gameObject.GetComponent<Camera> ().fieldOfView = 95;
-		} else if (x > 225) {
+		} else if (halfDistance > 225) {
 			gameObject.GetComponent<Camera> ().fieldOfView =110;
 		}
 	}

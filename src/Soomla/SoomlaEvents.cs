@@ -15,7 +15,7 @@ public class SoomlaEvents : MonoBehaviour
     /// <summary>
     /// Event texts are appended back to back with no separator.
     /// </summary>
-    string s = "<nothing>";
+    string eventLog = "<nothing>";
 
 
     // Use this for initialization
@@ -46,14 +46,14 @@ public class SoomlaEvents : MonoBehaviour
     {
 
         Debug.Log("OnMarketPurchaseStarted: " + pvi.ItemId);
-        s += "OnMarketPurchaseStarted: " + pvi.ItemId;
+        eventLog += "OnMarketPurchaseStarted: " + pvi.ItemId;
 
     }
     public void OnItemPurchaseStarted(PurchasableVirtualItem pvi)
     {
 
         Debug.Log("OnItemPurchaseStarted: " + pvi.ItemId);
-        s += "OnItemPurchaseStarted: " + pvi.ItemId;
+        eventLog += "OnItemPurchaseStarted: " + pvi.ItemId;
     }
 
 
@@ -75,26 +75,26 @@ public class SoomlaEvents : MonoBehaviour
         {
             Debug.Log("Test3 Purchased Successfully !");
         }
-        s += "OnMarketPurchase: " + pvi.ItemId;
+        eventLog += "OnMarketPurchase: " + pvi.ItemId;
     }
 
 
     public void OnItemPurchased(PurchasableVirtualItem pvi, string item)
     {
         Debug.Log("OnItemPurchased: " + pvi.ItemId);
-        s += "OnItemPurchased: " + pvi.ItemId;
+        eventLog += "OnItemPurchased: " + pvi.ItemId;
     }
 
     public void OnStoreControllerInitialized()
     {
         Debug.Log("OnStoreControllerInitialized");
-        s += "OnStoreControllerInitialized";
+        eventLog += "OnStoreControllerInitialized";
     }
 
     public void OnUnexpectedErrorInStore(string err)
     {
         Debug.Log("OnUnexpectedErrorInStore" + err);
-        s += "OnUnexpectedErrorInStore" + err;
+        eventLog += "OnUnexpectedErrorInStore" + err;
     }
 }
 
