@@ -158,8 +158,8 @@ public class CustomController : MonoBehaviour
             // case-sensitive match. Because the name has one value, at most one of the blocks
             // below runs. A name outside point1 to point17 moves neither car, but both are still
             // activated at the end.
-            string temp = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
-            if (temp.Equals("point1"))
+            string firstPoint = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
+            if (firstPoint.Equals("point1"))
             {
                 Debug.Log("in 1");
                 vihecal.transform.position = new Vector3(playerpos1.transform.position.x, playerpos1.transform.position.y, playerpos1.transform.position.z);
@@ -169,14 +169,14 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.position = new Vector3(enemypos1.transform.position.x, enemypos1.transform.position.y + 3f, enemypos1.transform.position.z);
             }
 
-            if (temp.Equals("point2"))
+            if (firstPoint.Equals("point2"))
             {
                 Debug.Log("in 2");
                 vihecal.transform.position = new Vector3(playerpos2.transform.position.x, playerpos2.transform.position.y, playerpos2.transform.position.z);
                 currentEnemy.transform.position = new Vector3(enemypos2.transform.position.x, enemypos2.transform.position.y + 3f, enemypos2.transform.position.z);
             }
 
-            if (temp.Equals("point3"))
+            if (firstPoint.Equals("point3"))
             {
                 Debug.Log("in 3");
                 vihecal.transform.position = new Vector3(playerpos3.transform.position.x, playerpos3.transform.position.y, playerpos3.transform.position.z);
@@ -188,7 +188,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
             }
 
-            if (temp.Equals("point4"))
+            if (firstPoint.Equals("point4"))
             {
                 Debug.Log("in 4");
                 vihecal.transform.position = new Vector3(playerpos4.transform.position.x, playerpos4.transform.position.y, playerpos4.transform.position.z);
@@ -197,7 +197,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
             }
 
-            if (temp.Equals("point5"))
+            if (firstPoint.Equals("point5"))
             {
                 Debug.Log("in 5");
                 vihecal.transform.position = new Vector3(playerpos5.transform.position.x, playerpos5.transform.position.y, playerpos5.transform.position.z);
@@ -206,7 +206,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
             }
 
-            if (temp.Equals("point6"))
+            if (firstPoint.Equals("point6"))
             {
                 Debug.Log("in 6");
                 vihecal.transform.position = new Vector3(playerpos6.transform.position.x, playerpos6.transform.position.y, playerpos6.transform.position.z);
@@ -215,7 +215,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
             }
 
-            if (temp.Equals("point7"))
+            if (firstPoint.Equals("point7"))
             {
                 Debug.Log("in 7");
                 vihecal.transform.position = new Vector3(playerpos7.transform.position.x, playerpos7.transform.position.y, playerpos7.transform.position.z);
@@ -224,7 +224,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, -143.53f, 0f);
             }
 
-            if (temp.Equals("point8"))
+            if (firstPoint.Equals("point8"))
             {
                 Debug.Log("in 8");
                 vihecal.transform.position = new Vector3(playerpos8.transform.position.x, playerpos8.transform.position.y, playerpos8.transform.position.z);
@@ -233,7 +233,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
             }
 
-            if (temp.Equals("point9"))
+            if (firstPoint.Equals("point9"))
             {
                 Debug.Log("in 9");
                 vihecal.transform.position = new Vector3(playerpos9.transform.position.x, playerpos9.transform.position.y, playerpos9.transform.position.z);
@@ -242,7 +242,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
             }
 
-            if (temp.Equals("point10"))
+            if (firstPoint.Equals("point10"))
             {
                 Debug.Log("in 10");
                 vihecal.transform.position = new Vector3(playerpos10.transform.position.x, playerpos10.transform.position.y, playerpos10.transform.position.z);
@@ -251,7 +251,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
             }
 
-            if (temp.Equals("point11"))
+            if (firstPoint.Equals("point11"))
             {
                 Debug.Log("in 11");
                 vihecal.transform.position = new Vector3(playerpos11.transform.position.x, playerpos11.transform.position.y, playerpos11.transform.position.z);
@@ -260,7 +260,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
             }
 
-            if (temp.Equals("point12"))
+            if (firstPoint.Equals("point12"))
             {
                 Debug.Log("in 12");
                 vihecal.transform.position = new Vector3(playerpos12.transform.position.x, playerpos12.transform.position.y, playerpos12.transform.position.z);
@@ -269,7 +269,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, 130f, 0f);
             }
 
-            if (temp.Equals("point13"))
+            if (firstPoint.Equals("point13"))
             {
                 Debug.Log("in 13");
                 vihecal.transform.position = new Vector3(playerpos13.transform.position.x, playerpos13.transform.position.y, playerpos13.transform.position.z);
@@ -278,7 +278,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
             }
 
-            if (temp.Equals("point14"))
+            if (firstPoint.Equals("point14"))
             {
                 Debug.Log("in 14");
                 vihecal.transform.position = new Vector3(playerpos14.transform.position.x, playerpos14.transform.position.y, playerpos14.transform.position.z);
@@ -286,7 +286,7 @@ public class CustomController : MonoBehaviour
 
             }
 
-            if (temp.Equals("point15"))
+            if (firstPoint.Equals("point15"))
             {
                 Debug.Log("in 15");
                 vihecal.transform.position = new Vector3(playerpos15.transform.position.x, playerpos15.transform.position.y, playerpos15.transform.position.z);
@@ -295,7 +295,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
             }
 
-            if (temp.Equals("point16"))
+            if (firstPoint.Equals("point16"))
             {
                 Debug.Log("in 16");
                 vihecal.transform.position = new Vector3(playerpos16.transform.position.x, playerpos16.transform.position.y, playerpos16.transform.position.z);
@@ -304,7 +304,7 @@ public class CustomController : MonoBehaviour
                 currentEnemy.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
             }
 
-            if (temp.Equals("point17"))
+            if (firstPoint.Equals("point17"))
             {
                 Debug.Log("in 17");
                 vihecal.transform.position = new Vector3(playerpos17.transform.position.x, playerpos17.transform.position.y, playerpos17.transform.position.z);
@@ -324,24 +324,24 @@ public class CustomController : MonoBehaviour
 
                 currentEnemy = enemyCar2;
 
-                string temp2 = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
+                string firstPoint = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
 
 
-                if (temp2.Equals("point1"))
+                if (firstPoint.Equals("point1"))
                 {
                     Debug.Log("in 1");
                     vihecal.transform.position = new Vector3(playerpos1.transform.position.x, playerpos1.transform.position.y, playerpos1.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos1.transform.position.x, enemypos1.transform.position.y, enemypos1.transform.position.z);
                 }
 
-                if (temp2.Equals("point2"))
+                if (firstPoint.Equals("point2"))
                 {
                     Debug.Log("in 2");
                     vihecal.transform.position = new Vector3(playerpos2.transform.position.x, playerpos2.transform.position.y, playerpos2.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos2.transform.position.x, enemypos2.transform.position.y, enemypos2.transform.position.z);
                 }
 
-                if (temp2.Equals("point3"))
+                if (firstPoint.Equals("point3"))
                 {
                     Debug.Log("in 3");
                     vihecal.transform.position = new Vector3(playerpos3.transform.position.x, playerpos3.transform.position.y, playerpos3.transform.position.z);
@@ -350,7 +350,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp2.Equals("point4"))
+                if (firstPoint.Equals("point4"))
                 {
                     Debug.Log("in 4");
                     vihecal.transform.position = new Vector3(playerpos4.transform.position.x, playerpos4.transform.position.y, playerpos4.transform.position.z);
@@ -359,7 +359,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp2.Equals("point5"))
+                if (firstPoint.Equals("point5"))
                 {
                     Debug.Log("in 5");
                     vihecal.transform.position = new Vector3(playerpos5.transform.position.x, playerpos5.transform.position.y, playerpos5.transform.position.z);
@@ -368,7 +368,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp2.Equals("point6"))
+                if (firstPoint.Equals("point6"))
                 {
                     Debug.Log("in 6");
                     vihecal.transform.position = new Vector3(playerpos6.transform.position.x, playerpos6.transform.position.y, playerpos6.transform.position.z);
@@ -377,7 +377,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
                 }
 
-                if (temp2.Equals("point7"))
+                if (firstPoint.Equals("point7"))
                 {
                     Debug.Log("in 7");
                     vihecal.transform.position = new Vector3(playerpos7.transform.position.x, playerpos7.transform.position.y, playerpos7.transform.position.z);
@@ -386,7 +386,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -143.53f, 0f);
                 }
 
-                if (temp2.Equals("point8"))
+                if (firstPoint.Equals("point8"))
                 {
                     Debug.Log("in 8");
                     vihecal.transform.position = new Vector3(playerpos8.transform.position.x, playerpos8.transform.position.y, playerpos8.transform.position.z);
@@ -395,7 +395,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp2.Equals("point9"))
+                if (firstPoint.Equals("point9"))
                 {
                     Debug.Log("in 9");
                     vihecal.transform.position = new Vector3(playerpos9.transform.position.x, playerpos9.transform.position.y, playerpos9.transform.position.z);
@@ -404,7 +404,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp2.Equals("point10"))
+                if (firstPoint.Equals("point10"))
                 {
                     Debug.Log("in 10");
                     vihecal.transform.position = new Vector3(playerpos10.transform.position.x, playerpos10.transform.position.y, playerpos10.transform.position.z);
@@ -413,7 +413,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp2.Equals("point11"))
+                if (firstPoint.Equals("point11"))
                 {
                     Debug.Log("in 11");
                     vihecal.transform.position = new Vector3(playerpos11.transform.position.x, playerpos11.transform.position.y, playerpos11.transform.position.z);
@@ -422,7 +422,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp2.Equals("point12"))
+                if (firstPoint.Equals("point12"))
                 {
                     Debug.Log("in 12");
                     vihecal.transform.position = new Vector3(playerpos12.transform.position.x, playerpos12.transform.position.y, playerpos12.transform.position.z);
@@ -431,7 +431,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 130f, 0f);
                 }
 
-                if (temp2.Equals("point13"))
+                if (firstPoint.Equals("point13"))
                 {
                     Debug.Log("in 13");
                     vihecal.transform.position = new Vector3(playerpos13.transform.position.x, playerpos13.transform.position.y, playerpos13.transform.position.z);
@@ -440,7 +440,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp2.Equals("point14"))
+                if (firstPoint.Equals("point14"))
                 {
                     Debug.Log("in 14");
                     vihecal.transform.position = new Vector3(playerpos14.transform.position.x, playerpos14.transform.position.y, playerpos14.transform.position.z);
@@ -448,7 +448,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp2.Equals("point15"))
+                if (firstPoint.Equals("point15"))
                 {
                     Debug.Log("in 15");
                     vihecal.transform.position = new Vector3(playerpos15.transform.position.x, playerpos15.transform.position.y, playerpos15.transform.position.z);
@@ -457,7 +457,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp2.Equals("point16"))
+                if (firstPoint.Equals("point16"))
                 {
                     Debug.Log("in 16");
                     vihecal.transform.position = new Vector3(playerpos16.transform.position.x, playerpos16.transform.position.y, playerpos16.transform.position.z);
@@ -466,7 +466,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
                 }
 
-                if (temp2.Equals("point17"))
+                if (firstPoint.Equals("point17"))
                 {
                     Debug.Log("in 17");
                     vihecal.transform.position = new Vector3(playerpos17.transform.position.x, playerpos17.transform.position.y, playerpos17.transform.position.z);
@@ -480,8 +480,8 @@ public class CustomController : MonoBehaviour
 
                 // Same marker table, with enemyCar3 as the rival, placed exactly on its marker.
                 currentEnemy = enemyCar3;
-                string temp3 = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
-                if (temp3.Equals("point1"))
+                string firstPoint = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
+                if (firstPoint.Equals("point1"))
                 {
                     Debug.Log("in 1");
                     vihecal.transform.position = new Vector3(playerpos1.transform.position.x, playerpos1.transform.position.y, playerpos1.transform.position.z);
@@ -489,7 +489,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp3.Equals("point2"))
+                if (firstPoint.Equals("point2"))
                 {
                     Debug.Log("in 2");
                     vihecal.transform.position = new Vector3(playerpos2.transform.position.x, playerpos2.transform.position.y, playerpos2.transform.position.z);
@@ -497,7 +497,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp3.Equals("point3"))
+                if (firstPoint.Equals("point3"))
                 {
                     Debug.Log("in 3");
                     vihecal.transform.position = new Vector3(playerpos3.transform.position.x, playerpos3.transform.position.y, playerpos3.transform.position.z);
@@ -506,7 +506,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp3.Equals("point4"))
+                if (firstPoint.Equals("point4"))
                 {
                     Debug.Log("in 4");
                     vihecal.transform.position = new Vector3(playerpos4.transform.position.x, playerpos4.transform.position.y, playerpos4.transform.position.z);
@@ -515,7 +515,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp3.Equals("point5"))
+                if (firstPoint.Equals("point5"))
                 {
                     Debug.Log("in 5");
                     vihecal.transform.position = new Vector3(playerpos5.transform.position.x, playerpos5.transform.position.y, playerpos5.transform.position.z);
@@ -524,7 +524,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp3.Equals("point6"))
+                if (firstPoint.Equals("point6"))
                 {
                     Debug.Log("in 6");
                     vihecal.transform.position = new Vector3(playerpos6.transform.position.x, playerpos6.transform.position.y, playerpos6.transform.position.z);
@@ -533,7 +533,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
                 }
 
-                if (temp3.Equals("point7"))
+                if (firstPoint.Equals("point7"))
                 {
                     Debug.Log("in 7");
                     vihecal.transform.position = new Vector3(playerpos7.transform.position.x, playerpos7.transform.position.y, playerpos7.transform.position.z);
@@ -542,7 +542,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -143.53f, 0f);
                 }
 
-                if (temp3.Equals("point8"))
+                if (firstPoint.Equals("point8"))
                 {
                     Debug.Log("in 8");
                     vihecal.transform.position = new Vector3(playerpos8.transform.position.x, playerpos8.transform.position.y, playerpos8.transform.position.z);
@@ -551,7 +551,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp3.Equals("point9"))
+                if (firstPoint.Equals("point9"))
                 {
                     Debug.Log("in 9");
                     vihecal.transform.position = new Vector3(playerpos9.transform.position.x, playerpos9.transform.position.y, playerpos9.transform.position.z);
@@ -560,7 +560,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp3.Equals("point10"))
+                if (firstPoint.Equals("point10"))
                 {
                     Debug.Log("in 10");
                     vihecal.transform.position = new Vector3(playerpos10.transform.position.x, playerpos10.transform.position.y, playerpos10.transform.position.z);
@@ -569,7 +569,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp3.Equals("point11"))
+                if (firstPoint.Equals("point11"))
                 {
                     Debug.Log("in 11");
                     vihecal.transform.position = new Vector3(playerpos11.transform.position.x, playerpos11.transform.position.y, playerpos11.transform.position.z);
@@ -578,7 +578,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp3.Equals("point12"))
+                if (firstPoint.Equals("point12"))
                 {
                     Debug.Log("in 12");
                     vihecal.transform.position = new Vector3(playerpos12.transform.position.x, playerpos12.transform.position.y, playerpos12.transform.position.z);
@@ -587,7 +587,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 130f, 0f);
                 }
 
-                if (temp3.Equals("point13"))
+                if (firstPoint.Equals("point13"))
                 {
                     Debug.Log("in 13");
                     vihecal.transform.position = new Vector3(playerpos13.transform.position.x, playerpos13.transform.position.y, playerpos13.transform.position.z);
@@ -596,7 +596,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp3.Equals("point14"))
+                if (firstPoint.Equals("point14"))
                 {
                     Debug.Log("in 14");
                     vihecal.transform.position = new Vector3(playerpos14.transform.position.x, playerpos14.transform.position.y, playerpos14.transform.position.z);
@@ -604,7 +604,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp3.Equals("point15"))
+                if (firstPoint.Equals("point15"))
                 {
                     Debug.Log("in 15");
                     vihecal.transform.position = new Vector3(playerpos15.transform.position.x, playerpos15.transform.position.y, playerpos15.transform.position.z);
@@ -613,7 +613,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp3.Equals("point16"))
+                if (firstPoint.Equals("point16"))
                 {
                     Debug.Log("in 16");
                     vihecal.transform.position = new Vector3(playerpos16.transform.position.x, playerpos16.transform.position.y, playerpos16.transform.position.z);
@@ -622,7 +622,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
                 }
 
-                if (temp3.Equals("point17"))
+                if (firstPoint.Equals("point17"))
                 {
                     Debug.Log("in 17");
                     vihecal.transform.position = new Vector3(playerpos17.transform.position.x, playerpos17.transform.position.y, playerpos17.transform.position.z);
@@ -636,22 +636,22 @@ public class CustomController : MonoBehaviour
 
                 // Same marker table, with enemyCar4 as the rival.
                 currentEnemy = enemyCar4;
-                string temp4 = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
-                if (temp4.Equals("point1"))
+                string firstPoint = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
+                if (firstPoint.Equals("point1"))
                 {
                     Debug.Log("in 1");
                     vihecal.transform.position = new Vector3(playerpos1.transform.position.x, playerpos1.transform.position.y, playerpos1.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos1.transform.position.x, enemypos1.transform.position.y, enemypos1.transform.position.z);
                 }
 
-                if (temp4.Equals("point2"))
+                if (firstPoint.Equals("point2"))
                 {
                     Debug.Log("in 2");
                     vihecal.transform.position = new Vector3(playerpos2.transform.position.x, playerpos2.transform.position.y, playerpos2.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos2.transform.position.x, enemypos2.transform.position.y, enemypos2.transform.position.z);
                 }
 
-                if (temp4.Equals("point3"))
+                if (firstPoint.Equals("point3"))
                 {
                     Debug.Log("in 3");
                     vihecal.transform.position = new Vector3(playerpos3.transform.position.x, playerpos3.transform.position.y, playerpos3.transform.position.z);
@@ -660,7 +660,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp4.Equals("point4"))
+                if (firstPoint.Equals("point4"))
                 {
                     Debug.Log("in 4");
                     vihecal.transform.position = new Vector3(playerpos4.transform.position.x, playerpos4.transform.position.y, playerpos4.transform.position.z);
@@ -669,7 +669,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp4.Equals("point5"))
+                if (firstPoint.Equals("point5"))
                 {
                     Debug.Log("in 5");
                     vihecal.transform.position = new Vector3(playerpos5.transform.position.x, playerpos5.transform.position.y, playerpos5.transform.position.z);
@@ -678,7 +678,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp4.Equals("point6"))
+                if (firstPoint.Equals("point6"))
                 {
                     Debug.Log("in 6");
                     vihecal.transform.position = new Vector3(playerpos6.transform.position.x, playerpos6.transform.position.y, playerpos6.transform.position.z);
@@ -687,7 +687,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
                 }
 
-                if (temp4.Equals("point7"))
+                if (firstPoint.Equals("point7"))
                 {
                     Debug.Log("in 7");
                     vihecal.transform.position = new Vector3(playerpos7.transform.position.x, playerpos7.transform.position.y, playerpos7.transform.position.z);
@@ -696,7 +696,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -143.53f, 0f);
                 }
 
-                if (temp4.Equals("point8"))
+                if (firstPoint.Equals("point8"))
                 {
                     Debug.Log("in 8");
                     vihecal.transform.position = new Vector3(playerpos8.transform.position.x, playerpos8.transform.position.y, playerpos8.transform.position.z);
@@ -705,7 +705,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp4.Equals("point9"))
+                if (firstPoint.Equals("point9"))
                 {
                     Debug.Log("in 9");
                     vihecal.transform.position = new Vector3(playerpos9.transform.position.x, playerpos9.transform.position.y, playerpos9.transform.position.z);
@@ -714,7 +714,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp4.Equals("point10"))
+                if (firstPoint.Equals("point10"))
                 {
                     Debug.Log("in 10");
                     vihecal.transform.position = new Vector3(playerpos10.transform.position.x, playerpos10.transform.position.y, playerpos10.transform.position.z);
@@ -723,7 +723,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp4.Equals("point11"))
+                if (firstPoint.Equals("point11"))
                 {
                     Debug.Log("in 11");
                     vihecal.transform.position = new Vector3(playerpos11.transform.position.x, playerpos11.transform.position.y, playerpos11.transform.position.z);
@@ -732,7 +732,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp4.Equals("point12"))
+                if (firstPoint.Equals("point12"))
                 {
                     Debug.Log("in 12");
                     vihecal.transform.position = new Vector3(playerpos12.transform.position.x, playerpos12.transform.position.y, playerpos12.transform.position.z);
@@ -741,7 +741,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 130f, 0f);
                 }
 
-                if (temp4.Equals("point13"))
+                if (firstPoint.Equals("point13"))
                 {
                     Debug.Log("in 13");
                     vihecal.transform.position = new Vector3(playerpos13.transform.position.x, playerpos13.transform.position.y, playerpos13.transform.position.z);
@@ -750,7 +750,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp4.Equals("point14"))
+                if (firstPoint.Equals("point14"))
                 {
                     Debug.Log("in 14");
                     vihecal.transform.position = new Vector3(playerpos14.transform.position.x, playerpos14.transform.position.y, playerpos14.transform.position.z);
@@ -758,7 +758,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp4.Equals("point15"))
+                if (firstPoint.Equals("point15"))
                 {
                     Debug.Log("in 15");
                     vihecal.transform.position = new Vector3(playerpos15.transform.position.x, playerpos15.transform.position.y, playerpos15.transform.position.z);
@@ -767,7 +767,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp4.Equals("point16"))
+                if (firstPoint.Equals("point16"))
                 {
                     Debug.Log("in 16");
                     vihecal.transform.position = new Vector3(playerpos16.transform.position.x, playerpos16.transform.position.y, playerpos16.transform.position.z);
@@ -776,7 +776,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
                 }
 
-                if (temp4.Equals("point17"))
+                if (firstPoint.Equals("point17"))
                 {
                     Debug.Log("in 17");
                     vihecal.transform.position = new Vector3(playerpos17.transform.position.x, playerpos17.transform.position.y, playerpos17.transform.position.z);
@@ -792,23 +792,23 @@ public class CustomController : MonoBehaviour
 
                 // Same marker table, with enemyCar5 as the rival.
                 currentEnemy = enemyCar5;
-                string temp5 = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
+                string firstPoint = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
 
-                if (temp5.Equals("point1"))
+                if (firstPoint.Equals("point1"))
                 {
                     Debug.Log("in 1");
                     vihecal.transform.position = new Vector3(playerpos1.transform.position.x, playerpos1.transform.position.y, playerpos1.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos1.transform.position.x, enemypos1.transform.position.y, enemypos1.transform.position.z);
                 }
 
-                if (temp5.Equals("point2"))
+                if (firstPoint.Equals("point2"))
                 {
                     Debug.Log("in 2");
                     vihecal.transform.position = new Vector3(playerpos2.transform.position.x, playerpos2.transform.position.y, playerpos2.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos2.transform.position.x, enemypos2.transform.position.y, enemypos2.transform.position.z);
                 }
 
-                if (temp5.Equals("point3"))
+                if (firstPoint.Equals("point3"))
                 {
                     Debug.Log("in 3");
                     vihecal.transform.position = new Vector3(playerpos3.transform.position.x, playerpos3.transform.position.y, playerpos3.transform.position.z);
@@ -817,7 +817,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp5.Equals("point4"))
+                if (firstPoint.Equals("point4"))
                 {
                     Debug.Log("in 4");
                     vihecal.transform.position = new Vector3(playerpos4.transform.position.x, playerpos4.transform.position.y, playerpos4.transform.position.z);
@@ -826,7 +826,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp5.Equals("point5"))
+                if (firstPoint.Equals("point5"))
                 {
                     Debug.Log("in 5");
                     vihecal.transform.position = new Vector3(playerpos5.transform.position.x, playerpos5.transform.position.y, playerpos5.transform.position.z);
@@ -835,7 +835,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp5.Equals("point6"))
+                if (firstPoint.Equals("point6"))
                 {
                     Debug.Log("in 6");
                     vihecal.transform.position = new Vector3(playerpos6.transform.position.x, playerpos6.transform.position.y, playerpos6.transform.position.z);
@@ -844,7 +844,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
                 }
 
-                if (temp5.Equals("point7"))
+                if (firstPoint.Equals("point7"))
                 {
                     Debug.Log("in 7");
                     vihecal.transform.position = new Vector3(playerpos7.transform.position.x, playerpos7.transform.position.y, playerpos7.transform.position.z);
@@ -853,7 +853,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -143.53f, 0f);
                 }
 
-                if (temp5.Equals("point8"))
+                if (firstPoint.Equals("point8"))
                 {
                     Debug.Log("in 8");
                     vihecal.transform.position = new Vector3(playerpos8.transform.position.x, playerpos8.transform.position.y, playerpos8.transform.position.z);
@@ -862,7 +862,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp5.Equals("point9"))
+                if (firstPoint.Equals("point9"))
                 {
                     Debug.Log("in 9");
                     vihecal.transform.position = new Vector3(playerpos9.transform.position.x, playerpos9.transform.position.y, playerpos9.transform.position.z);
@@ -871,7 +871,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp5.Equals("point10"))
+                if (firstPoint.Equals("point10"))
                 {
                     Debug.Log("in 10");
                     vihecal.transform.position = new Vector3(playerpos10.transform.position.x, playerpos10.transform.position.y, playerpos10.transform.position.z);
@@ -880,7 +880,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp5.Equals("point11"))
+                if (firstPoint.Equals("point11"))
                 {
                     Debug.Log("in 11");
                     vihecal.transform.position = new Vector3(playerpos11.transform.position.x, playerpos11.transform.position.y, playerpos11.transform.position.z);
@@ -889,7 +889,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp5.Equals("point12"))
+                if (firstPoint.Equals("point12"))
                 {
                     Debug.Log("in 12");
                     vihecal.transform.position = new Vector3(playerpos12.transform.position.x, playerpos12.transform.position.y, playerpos12.transform.position.z);
@@ -898,7 +898,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 130f, 0f);
                 }
 
-                if (temp5.Equals("point13"))
+                if (firstPoint.Equals("point13"))
                 {
                     Debug.Log("in 13");
                     vihecal.transform.position = new Vector3(playerpos13.transform.position.x, playerpos13.transform.position.y, playerpos13.transform.position.z);
@@ -907,7 +907,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp5.Equals("point14"))
+                if (firstPoint.Equals("point14"))
                 {
                     Debug.Log("in 14");
                     vihecal.transform.position = new Vector3(playerpos14.transform.position.x, playerpos14.transform.position.y, playerpos14.transform.position.z);
@@ -915,7 +915,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp5.Equals("point15"))
+                if (firstPoint.Equals("point15"))
                 {
                     Debug.Log("in 15");
                     vihecal.transform.position = new Vector3(playerpos15.transform.position.x, playerpos15.transform.position.y, playerpos15.transform.position.z);
@@ -924,7 +924,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp5.Equals("point16"))
+                if (firstPoint.Equals("point16"))
                 {
                     Debug.Log("in 16");
                     vihecal.transform.position = new Vector3(playerpos16.transform.position.x, playerpos16.transform.position.y, playerpos16.transform.position.z);
@@ -933,7 +933,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
                 }
 
-                if (temp5.Equals("point17"))
+                if (firstPoint.Equals("point17"))
                 {
                     Debug.Log("in 17");
                     vihecal.transform.position = new Vector3(playerpos17.transform.position.x, playerpos17.transform.position.y, playerpos17.transform.position.z);
@@ -948,22 +948,22 @@ public class CustomController : MonoBehaviour
 
                 // Same marker table, with enemyCar6 as the rival.
                 currentEnemy = enemyCar6;
-                string temp6 = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
-                if (temp6.Equals("point1"))
+                string firstPoint = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
+                if (firstPoint.Equals("point1"))
                 {
                     Debug.Log("in 1");
                     vihecal.transform.position = new Vector3(playerpos1.transform.position.x, playerpos1.transform.position.y, playerpos1.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos1.transform.position.x, enemypos1.transform.position.y, enemypos1.transform.position.z);
                 }
 
-                if (temp6.Equals("point2"))
+                if (firstPoint.Equals("point2"))
                 {
                     Debug.Log("in 2");
                     vihecal.transform.position = new Vector3(playerpos2.transform.position.x, playerpos2.transform.position.y, playerpos2.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos2.transform.position.x, enemypos2.transform.position.y, enemypos2.transform.position.z);
                 }
 
-                if (temp6.Equals("point3"))
+                if (firstPoint.Equals("point3"))
                 {
                     Debug.Log("in 3");
                     vihecal.transform.position = new Vector3(playerpos3.transform.position.x, playerpos3.transform.position.y, playerpos3.transform.position.z);
@@ -972,7 +972,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp6.Equals("point4"))
+                if (firstPoint.Equals("point4"))
                 {
                     Debug.Log("in 4");
                     vihecal.transform.position = new Vector3(playerpos4.transform.position.x, playerpos4.transform.position.y, playerpos4.transform.position.z);
@@ -981,7 +981,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp6.Equals("point5"))
+                if (firstPoint.Equals("point5"))
                 {
                     Debug.Log("in 5");
                     vihecal.transform.position = new Vector3(playerpos5.transform.position.x, playerpos5.transform.position.y, playerpos5.transform.position.z);
@@ -990,7 +990,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp6.Equals("point6"))
+                if (firstPoint.Equals("point6"))
                 {
                     Debug.Log("in 6");
                     vihecal.transform.position = new Vector3(playerpos6.transform.position.x, playerpos6.transform.position.y, playerpos6.transform.position.z);
@@ -999,7 +999,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
                 }
 
-                if (temp6.Equals("point7"))
+                if (firstPoint.Equals("point7"))
                 {
                     Debug.Log("in 7");
                     vihecal.transform.position = new Vector3(playerpos7.transform.position.x, playerpos7.transform.position.y, playerpos7.transform.position.z);
@@ -1008,7 +1008,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -143.53f, 0f);
                 }
 
-                if (temp6.Equals("point8"))
+                if (firstPoint.Equals("point8"))
                 {
                     Debug.Log("in 8");
                     vihecal.transform.position = new Vector3(playerpos8.transform.position.x, playerpos8.transform.position.y, playerpos8.transform.position.z);
@@ -1017,7 +1017,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp6.Equals("point9"))
+                if (firstPoint.Equals("point9"))
                 {
                     Debug.Log("in 9");
                     vihecal.transform.position = new Vector3(playerpos9.transform.position.x, playerpos9.transform.position.y, playerpos9.transform.position.z);
@@ -1026,7 +1026,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp6.Equals("point10"))
+                if (firstPoint.Equals("point10"))
                 {
                     Debug.Log("in 10");
                     vihecal.transform.position = new Vector3(playerpos10.transform.position.x, playerpos10.transform.position.y, playerpos10.transform.position.z);
@@ -1035,7 +1035,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp6.Equals("point11"))
+                if (firstPoint.Equals("point11"))
                 {
                     Debug.Log("in 11");
                     vihecal.transform.position = new Vector3(playerpos11.transform.position.x, playerpos11.transform.position.y, playerpos11.transform.position.z);
@@ -1044,7 +1044,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp6.Equals("point12"))
+                if (firstPoint.Equals("point12"))
                 {
                     Debug.Log("in 12");
                     vihecal.transform.position = new Vector3(playerpos12.transform.position.x, playerpos12.transform.position.y, playerpos12.transform.position.z);
@@ -1053,7 +1053,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 130f, 0f);
                 }
 
-                if (temp6.Equals("point13"))
+                if (firstPoint.Equals("point13"))
                 {
                     Debug.Log("in 13");
                     vihecal.transform.position = new Vector3(playerpos13.transform.position.x, playerpos13.transform.position.y, playerpos13.transform.position.z);
@@ -1062,7 +1062,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp6.Equals("point14"))
+                if (firstPoint.Equals("point14"))
                 {
                     Debug.Log("in 14");
                     vihecal.transform.position = new Vector3(playerpos14.transform.position.x, playerpos14.transform.position.y, playerpos14.transform.position.z);
@@ -1070,7 +1070,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp6.Equals("point15"))
+                if (firstPoint.Equals("point15"))
                 {
                     Debug.Log("in 15");
                     vihecal.transform.position = new Vector3(playerpos15.transform.position.x, playerpos15.transform.position.y, playerpos15.transform.position.z);
@@ -1079,7 +1079,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp6.Equals("point16"))
+                if (firstPoint.Equals("point16"))
                 {
                     Debug.Log("in 16");
                     vihecal.transform.position = new Vector3(playerpos16.transform.position.x, playerpos16.transform.position.y, playerpos16.transform.position.z);
@@ -1088,7 +1088,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
                 }
 
-                if (temp6.Equals("point17"))
+                if (firstPoint.Equals("point17"))
                 {
                     Debug.Log("in 17");
                     vihecal.transform.position = new Vector3(playerpos17.transform.position.x, playerpos17.transform.position.y, playerpos17.transform.position.z);
@@ -1103,22 +1103,22 @@ public class CustomController : MonoBehaviour
 
                 // Same marker table, with enemyCar7 as the rival.
                 currentEnemy = enemyCar7;
-                string temp7 = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
-                if (temp7.Equals("point1"))
+                string firstPoint = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
+                if (firstPoint.Equals("point1"))
                 {
                     Debug.Log("in 1");
                     vihecal.transform.position = new Vector3(playerpos1.transform.position.x, playerpos1.transform.position.y, playerpos1.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos1.transform.position.x, enemypos1.transform.position.y, enemypos1.transform.position.z);
                 }
 
-                if (temp7.Equals("point2"))
+                if (firstPoint.Equals("point2"))
                 {
                     Debug.Log("in 2");
                     vihecal.transform.position = new Vector3(playerpos2.transform.position.x, playerpos2.transform.position.y, playerpos2.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos2.transform.position.x, enemypos2.transform.position.y, enemypos2.transform.position.z);
                 }
 
-                if (temp7.Equals("point3"))
+                if (firstPoint.Equals("point3"))
                 {
                     Debug.Log("in 3");
                     vihecal.transform.position = new Vector3(playerpos3.transform.position.x, playerpos3.transform.position.y, playerpos3.transform.position.z);
@@ -1127,7 +1127,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp7.Equals("point4"))
+                if (firstPoint.Equals("point4"))
                 {
                     Debug.Log("in 4");
                     vihecal.transform.position = new Vector3(playerpos4.transform.position.x, playerpos4.transform.position.y, playerpos4.transform.position.z);
@@ -1136,7 +1136,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp7.Equals("point5"))
+                if (firstPoint.Equals("point5"))
                 {
                     Debug.Log("in 5");
                     vihecal.transform.position = new Vector3(playerpos5.transform.position.x, playerpos5.transform.position.y, playerpos5.transform.position.z);
@@ -1145,7 +1145,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp7.Equals("point6"))
+                if (firstPoint.Equals("point6"))
                 {
                     Debug.Log("in 6");
                     vihecal.transform.position = new Vector3(playerpos6.transform.position.x, playerpos6.transform.position.y, playerpos6.transform.position.z);
@@ -1154,7 +1154,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
                 }
 
-                if (temp7.Equals("point7"))
+                if (firstPoint.Equals("point7"))
                 {
                     Debug.Log("in 7");
                     vihecal.transform.position = new Vector3(playerpos7.transform.position.x, playerpos7.transform.position.y, playerpos7.transform.position.z);
@@ -1163,7 +1163,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -143.53f, 0f);
                 }
 
-                if (temp7.Equals("point8"))
+                if (firstPoint.Equals("point8"))
                 {
                     Debug.Log("in 8");
                     vihecal.transform.position = new Vector3(playerpos8.transform.position.x, playerpos8.transform.position.y, playerpos8.transform.position.z);
@@ -1172,7 +1172,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp7.Equals("point9"))
+                if (firstPoint.Equals("point9"))
                 {
                     Debug.Log("in 9");
                     vihecal.transform.position = new Vector3(playerpos9.transform.position.x, playerpos9.transform.position.y, playerpos9.transform.position.z);
@@ -1181,7 +1181,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp7.Equals("point10"))
+                if (firstPoint.Equals("point10"))
                 {
                     Debug.Log("in 10");
                     vihecal.transform.position = new Vector3(playerpos10.transform.position.x, playerpos10.transform.position.y, playerpos10.transform.position.z);
@@ -1190,7 +1190,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp7.Equals("point11"))
+                if (firstPoint.Equals("point11"))
                 {
                     Debug.Log("in 11");
                     vihecal.transform.position = new Vector3(playerpos11.transform.position.x, playerpos11.transform.position.y, playerpos11.transform.position.z);
@@ -1199,7 +1199,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp7.Equals("point12"))
+                if (firstPoint.Equals("point12"))
                 {
                     Debug.Log("in 12");
                     vihecal.transform.position = new Vector3(playerpos12.transform.position.x, playerpos12.transform.position.y, playerpos12.transform.position.z);
@@ -1208,7 +1208,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 130f, 0f);
                 }
 
-                if (temp7.Equals("point13"))
+                if (firstPoint.Equals("point13"))
                 {
                     Debug.Log("in 13");
                     vihecal.transform.position = new Vector3(playerpos13.transform.position.x, playerpos13.transform.position.y, playerpos13.transform.position.z);
@@ -1217,7 +1217,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp7.Equals("point14"))
+                if (firstPoint.Equals("point14"))
                 {
                     Debug.Log("in 14");
                     vihecal.transform.position = new Vector3(playerpos14.transform.position.x, playerpos14.transform.position.y, playerpos14.transform.position.z);
@@ -1225,7 +1225,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp7.Equals("point15"))
+                if (firstPoint.Equals("point15"))
                 {
                     Debug.Log("in 15");
                     vihecal.transform.position = new Vector3(playerpos15.transform.position.x, playerpos15.transform.position.y, playerpos15.transform.position.z);
@@ -1234,7 +1234,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp7.Equals("point16"))
+                if (firstPoint.Equals("point16"))
                 {
                     Debug.Log("in 16");
                     vihecal.transform.position = new Vector3(playerpos16.transform.position.x, playerpos16.transform.position.y, playerpos16.transform.position.z);
@@ -1243,7 +1243,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
                 }
 
-                if (temp7.Equals("point17"))
+                if (firstPoint.Equals("point17"))
                 {
                     Debug.Log("in 17");
                     vihecal.transform.position = new Vector3(playerpos17.transform.position.x, playerpos17.transform.position.y, playerpos17.transform.position.z);
@@ -1259,22 +1259,22 @@ public class CustomController : MonoBehaviour
 
                 // Same marker table, with enemyCar8 as the rival.
                 currentEnemy = enemyCar8;
-                string temp8 = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
-                if (temp8.Equals("point1"))
+                string firstPoint = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
+                if (firstPoint.Equals("point1"))
                 {
                     Debug.Log("in 1");
                     vihecal.transform.position = new Vector3(playerpos1.transform.position.x, playerpos1.transform.position.y, playerpos1.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos1.transform.position.x, enemypos1.transform.position.y, enemypos1.transform.position.z);
                 }
 
-                if (temp8.Equals("point2"))
+                if (firstPoint.Equals("point2"))
                 {
                     Debug.Log("in 2");
                     vihecal.transform.position = new Vector3(playerpos2.transform.position.x, playerpos2.transform.position.y, playerpos2.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos2.transform.position.x, enemypos2.transform.position.y, enemypos2.transform.position.z);
                 }
 
-                if (temp8.Equals("point3"))
+                if (firstPoint.Equals("point3"))
                 {
                     Debug.Log("in 3");
                     vihecal.transform.position = new Vector3(playerpos3.transform.position.x, playerpos3.transform.position.y, playerpos3.transform.position.z);
@@ -1283,7 +1283,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp8.Equals("point4"))
+                if (firstPoint.Equals("point4"))
                 {
                     Debug.Log("in 4");
                     vihecal.transform.position = new Vector3(playerpos4.transform.position.x, playerpos4.transform.position.y, playerpos4.transform.position.z);
@@ -1292,7 +1292,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp8.Equals("point5"))
+                if (firstPoint.Equals("point5"))
                 {
                     Debug.Log("in 5");
                     vihecal.transform.position = new Vector3(playerpos5.transform.position.x, playerpos5.transform.position.y, playerpos5.transform.position.z);
@@ -1301,7 +1301,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp8.Equals("point6"))
+                if (firstPoint.Equals("point6"))
                 {
                     Debug.Log("in 6");
                     vihecal.transform.position = new Vector3(playerpos6.transform.position.x, playerpos6.transform.position.y, playerpos6.transform.position.z);
@@ -1310,7 +1310,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
                 }
 
-                if (temp8.Equals("point7"))
+                if (firstPoint.Equals("point7"))
                 {
                     Debug.Log("in 7");
                     vihecal.transform.position = new Vector3(playerpos7.transform.position.x, playerpos7.transform.position.y, playerpos7.transform.position.z);
@@ -1319,7 +1319,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -143.53f, 0f);
                 }
 
-                if (temp8.Equals("point8"))
+                if (firstPoint.Equals("point8"))
                 {
                     Debug.Log("in 8");
                     vihecal.transform.position = new Vector3(playerpos8.transform.position.x, playerpos8.transform.position.y, playerpos8.transform.position.z);
@@ -1328,7 +1328,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp8.Equals("point9"))
+                if (firstPoint.Equals("point9"))
                 {
                     Debug.Log("in 9");
                     vihecal.transform.position = new Vector3(playerpos9.transform.position.x, playerpos9.transform.position.y, playerpos9.transform.position.z);
@@ -1337,7 +1337,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp8.Equals("point10"))
+                if (firstPoint.Equals("point10"))
                 {
                     Debug.Log("in 10");
                     vihecal.transform.position = new Vector3(playerpos10.transform.position.x, playerpos10.transform.position.y, playerpos10.transform.position.z);
@@ -1346,7 +1346,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp8.Equals("point11"))
+                if (firstPoint.Equals("point11"))
                 {
                     Debug.Log("in 11");
                     vihecal.transform.position = new Vector3(playerpos11.transform.position.x, playerpos11.transform.position.y, playerpos11.transform.position.z);
@@ -1355,7 +1355,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp8.Equals("point12"))
+                if (firstPoint.Equals("point12"))
                 {
                     Debug.Log("in 12");
                     vihecal.transform.position = new Vector3(playerpos12.transform.position.x, playerpos12.transform.position.y, playerpos12.transform.position.z);
@@ -1364,7 +1364,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 130f, 0f);
                 }
 
-                if (temp8.Equals("point13"))
+                if (firstPoint.Equals("point13"))
                 {
                     Debug.Log("in 13");
                     vihecal.transform.position = new Vector3(playerpos13.transform.position.x, playerpos13.transform.position.y, playerpos13.transform.position.z);
@@ -1373,7 +1373,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp8.Equals("point14"))
+                if (firstPoint.Equals("point14"))
                 {
                     Debug.Log("in 14");
                     vihecal.transform.position = new Vector3(playerpos14.transform.position.x, playerpos14.transform.position.y, playerpos14.transform.position.z);
@@ -1381,7 +1381,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp8.Equals("point15"))
+                if (firstPoint.Equals("point15"))
                 {
                     Debug.Log("in 15");
                     vihecal.transform.position = new Vector3(playerpos15.transform.position.x, playerpos15.transform.position.y, playerpos15.transform.position.z);
@@ -1390,7 +1390,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp8.Equals("point16"))
+                if (firstPoint.Equals("point16"))
                 {
                     Debug.Log("in 16");
                     vihecal.transform.position = new Vector3(playerpos16.transform.position.x, playerpos16.transform.position.y, playerpos16.transform.position.z);
@@ -1399,7 +1399,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
                 }
 
-                if (temp8.Equals("point17"))
+                if (firstPoint.Equals("point17"))
                 {
                     Debug.Log("in 17");
                     vihecal.transform.position = new Vector3(playerpos17.transform.position.x, playerpos17.transform.position.y, playerpos17.transform.position.z);
@@ -1414,22 +1414,22 @@ public class CustomController : MonoBehaviour
 
                 // Same marker table, with enemyCar9 as the rival.
                 currentEnemy = enemyCar9;
-                string temp9 = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
-                if (temp9.Equals("point1"))
+                string firstPoint = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
+                if (firstPoint.Equals("point1"))
                 {
                     Debug.Log("in 1");
                     vihecal.transform.position = new Vector3(playerpos1.transform.position.x, playerpos1.transform.position.y, playerpos1.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos1.transform.position.x, enemypos1.transform.position.y, enemypos1.transform.position.z);
                 }
 
-                if (temp9.Equals("point2"))
+                if (firstPoint.Equals("point2"))
                 {
                     Debug.Log("in 2");
                     vihecal.transform.position = new Vector3(playerpos2.transform.position.x, playerpos2.transform.position.y, playerpos2.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos2.transform.position.x, enemypos2.transform.position.y, enemypos2.transform.position.z);
                 }
 
-                if (temp9.Equals("point3"))
+                if (firstPoint.Equals("point3"))
                 {
                     Debug.Log("in 3");
                     vihecal.transform.position = new Vector3(playerpos3.transform.position.x, playerpos3.transform.position.y, playerpos3.transform.position.z);
@@ -1438,7 +1438,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp9.Equals("point4"))
+                if (firstPoint.Equals("point4"))
                 {
                     Debug.Log("in 4");
                     vihecal.transform.position = new Vector3(playerpos4.transform.position.x, playerpos4.transform.position.y, playerpos4.transform.position.z);
@@ -1447,7 +1447,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp9.Equals("point5"))
+                if (firstPoint.Equals("point5"))
                 {
                     Debug.Log("in 5");
                     vihecal.transform.position = new Vector3(playerpos5.transform.position.x, playerpos5.transform.position.y, playerpos5.transform.position.z);
@@ -1456,7 +1456,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp9.Equals("point6"))
+                if (firstPoint.Equals("point6"))
                 {
                     Debug.Log("in 6");
                     vihecal.transform.position = new Vector3(playerpos6.transform.position.x, playerpos6.transform.position.y, playerpos6.transform.position.z);
@@ -1465,7 +1465,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
                 }
 
-                if (temp9.Equals("point7"))
+                if (firstPoint.Equals("point7"))
                 {
                     Debug.Log("in 7");
                     vihecal.transform.position = new Vector3(playerpos7.transform.position.x, playerpos7.transform.position.y, playerpos7.transform.position.z);
@@ -1474,7 +1474,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -143.53f, 0f);
                 }
 
-                if (temp9.Equals("point8"))
+                if (firstPoint.Equals("point8"))
                 {
                     Debug.Log("in 8");
                     vihecal.transform.position = new Vector3(playerpos8.transform.position.x, playerpos8.transform.position.y, playerpos8.transform.position.z);
@@ -1483,7 +1483,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp9.Equals("point9"))
+                if (firstPoint.Equals("point9"))
                 {
                     Debug.Log("in 9");
                     vihecal.transform.position = new Vector3(playerpos9.transform.position.x, playerpos9.transform.position.y, playerpos9.transform.position.z);
@@ -1492,7 +1492,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp9.Equals("point10"))
+                if (firstPoint.Equals("point10"))
                 {
                     Debug.Log("in 10");
                     vihecal.transform.position = new Vector3(playerpos10.transform.position.x, playerpos10.transform.position.y, playerpos10.transform.position.z);
@@ -1501,7 +1501,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp9.Equals("point11"))
+                if (firstPoint.Equals("point11"))
                 {
                     Debug.Log("in 11");
                     vihecal.transform.position = new Vector3(playerpos11.transform.position.x, playerpos11.transform.position.y, playerpos11.transform.position.z);
@@ -1510,7 +1510,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp9.Equals("point12"))
+                if (firstPoint.Equals("point12"))
                 {
                     Debug.Log("in 12");
                     vihecal.transform.position = new Vector3(playerpos12.transform.position.x, playerpos12.transform.position.y, playerpos12.transform.position.z);
@@ -1519,7 +1519,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 130f, 0f);
                 }
 
-                if (temp9.Equals("point13"))
+                if (firstPoint.Equals("point13"))
                 {
                     Debug.Log("in 13");
                     vihecal.transform.position = new Vector3(playerpos13.transform.position.x, playerpos13.transform.position.y, playerpos13.transform.position.z);
@@ -1528,7 +1528,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp9.Equals("point14"))
+                if (firstPoint.Equals("point14"))
                 {
                     Debug.Log("in 14");
                     vihecal.transform.position = new Vector3(playerpos14.transform.position.x, playerpos14.transform.position.y, playerpos14.transform.position.z);
@@ -1536,7 +1536,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp9.Equals("point15"))
+                if (firstPoint.Equals("point15"))
                 {
                     Debug.Log("in 15");
                     vihecal.transform.position = new Vector3(playerpos15.transform.position.x, playerpos15.transform.position.y, playerpos15.transform.position.z);
@@ -1546,7 +1546,7 @@ public class CustomController : MonoBehaviour
                 }
 
 
-                if (temp9.Equals("point16"))
+                if (firstPoint.Equals("point16"))
                 {
                     Debug.Log("in 16");
                     vihecal.transform.position = new Vector3(playerpos16.transform.position.x, playerpos16.transform.position.y, playerpos16.transform.position.z);
@@ -1555,7 +1555,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
                 }
 
-                if (temp9.Equals("point17"))
+                if (firstPoint.Equals("point17"))
                 {
                     Debug.Log("in 17");
                     vihecal.transform.position = new Vector3(playerpos17.transform.position.x, playerpos17.transform.position.y, playerpos17.transform.position.z);
@@ -1570,22 +1570,22 @@ public class CustomController : MonoBehaviour
 
                 // Same marker table, with enemyCar10 as the rival.
                 currentEnemy = enemyCar10;
-                string temp10 = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
-                if (temp10.Equals("point1"))
+                string firstPoint = currentEnemy.GetComponent<SmartAICar2_3>().waypoints[0].gameObject.name;
+                if (firstPoint.Equals("point1"))
                 {
                     Debug.Log("in 1");
                     vihecal.transform.position = new Vector3(playerpos1.transform.position.x, playerpos1.transform.position.y, playerpos1.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos1.transform.position.x, enemypos1.transform.position.y, enemypos1.transform.position.z);
                 }
 
-                if (temp10.Equals("point2"))
+                if (firstPoint.Equals("point2"))
                 {
                     Debug.Log("in 2");
                     vihecal.transform.position = new Vector3(playerpos2.transform.position.x, playerpos2.transform.position.y, playerpos2.transform.position.z);
                     currentEnemy.transform.position = new Vector3(enemypos2.transform.position.x, enemypos2.transform.position.y, enemypos2.transform.position.z);
                 }
 
-                if (temp10.Equals("point3"))
+                if (firstPoint.Equals("point3"))
                 {
                     Debug.Log("in 3");
                     vihecal.transform.position = new Vector3(playerpos3.transform.position.x, playerpos3.transform.position.y, playerpos3.transform.position.z);
@@ -1594,7 +1594,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp10.Equals("point4"))
+                if (firstPoint.Equals("point4"))
                 {
                     Debug.Log("in 4");
                     vihecal.transform.position = new Vector3(playerpos4.transform.position.x, playerpos4.transform.position.y, playerpos4.transform.position.z);
@@ -1603,7 +1603,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp10.Equals("point5"))
+                if (firstPoint.Equals("point5"))
                 {
                     Debug.Log("in 5");
                     vihecal.transform.position = new Vector3(playerpos5.transform.position.x, playerpos5.transform.position.y, playerpos5.transform.position.z);
@@ -1612,7 +1612,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp10.Equals("point6"))
+                if (firstPoint.Equals("point6"))
                 {
                     Debug.Log("in 6");
                     vihecal.transform.position = new Vector3(playerpos6.transform.position.x, playerpos6.transform.position.y, playerpos6.transform.position.z);
@@ -1621,7 +1621,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
                 }
 
-                if (temp10.Equals("point7"))
+                if (firstPoint.Equals("point7"))
                 {
                     Debug.Log("in 7");
                     vihecal.transform.position = new Vector3(playerpos7.transform.position.x, playerpos7.transform.position.y, playerpos7.transform.position.z);
@@ -1630,7 +1630,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -143.53f, 0f);
                 }
 
-                if (temp10.Equals("point8"))
+                if (firstPoint.Equals("point8"))
                 {
                     Debug.Log("in 8");
                     vihecal.transform.position = new Vector3(playerpos8.transform.position.x, playerpos8.transform.position.y, playerpos8.transform.position.z);
@@ -1639,7 +1639,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp10.Equals("point9"))
+                if (firstPoint.Equals("point9"))
                 {
                     Debug.Log("in 9");
                     vihecal.transform.position = new Vector3(playerpos9.transform.position.x, playerpos9.transform.position.y, playerpos9.transform.position.z);
@@ -1648,7 +1648,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp10.Equals("point10"))
+                if (firstPoint.Equals("point10"))
                 {
                     Debug.Log("in 10");
                     vihecal.transform.position = new Vector3(playerpos10.transform.position.x, playerpos10.transform.position.y, playerpos10.transform.position.z);
@@ -1657,7 +1657,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp10.Equals("point11"))
+                if (firstPoint.Equals("point11"))
                 {
                     Debug.Log("in 11");
                     vihecal.transform.position = new Vector3(playerpos11.transform.position.x, playerpos11.transform.position.y, playerpos11.transform.position.z);
@@ -1666,7 +1666,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
                 }
 
-                if (temp10.Equals("point12"))
+                if (firstPoint.Equals("point12"))
                 {
                     Debug.Log("in 12");
                     vihecal.transform.position = new Vector3(playerpos12.transform.position.x, playerpos12.transform.position.y, playerpos12.transform.position.z);
@@ -1675,7 +1675,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 130f, 0f);
                 }
 
-                if (temp10.Equals("point13"))
+                if (firstPoint.Equals("point13"))
                 {
                     Debug.Log("in 13");
                     vihecal.transform.position = new Vector3(playerpos13.transform.position.x, playerpos13.transform.position.y, playerpos13.transform.position.z);
@@ -1684,7 +1684,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp10.Equals("point14"))
+                if (firstPoint.Equals("point14"))
                 {
                     Debug.Log("in 14");
                     vihecal.transform.position = new Vector3(playerpos14.transform.position.x, playerpos14.transform.position.y, playerpos14.transform.position.z);
@@ -1692,7 +1692,7 @@ public class CustomController : MonoBehaviour
 
                 }
 
-                if (temp10.Equals("point15"))
+                if (firstPoint.Equals("point15"))
                 {
                     Debug.Log("in 15");
                     vihecal.transform.position = new Vector3(playerpos15.transform.position.x, playerpos15.transform.position.y, playerpos15.transform.position.z);
@@ -1701,7 +1701,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
                 }
 
-                if (temp10.Equals("point16"))
+                if (firstPoint.Equals("point16"))
                 {
                     Debug.Log("in 16");
                     vihecal.transform.position = new Vector3(playerpos16.transform.position.x, playerpos16.transform.position.y, playerpos16.transform.position.z);
@@ -1710,7 +1710,7 @@ public class CustomController : MonoBehaviour
                     currentEnemy.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
                 }
 
-                if (temp10.Equals("point17"))
+                if (firstPoint.Equals("point17"))
                 {
                     Debug.Log("in 17");
                     vihecal.transform.position = new Vector3(playerpos17.transform.position.x, playerpos17.transform.position.y, playerpos17.transform.position.z);
